@@ -36,6 +36,8 @@ public class Player : Token {
 			
 			rigid.velocity = new Vector3 (0, jumpPower, 0);
 
+			jump_anim ();
+
 		} 
 
 	}
