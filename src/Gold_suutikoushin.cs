@@ -40,7 +40,7 @@ public class Gold_suutikoushin : MonoBehaviour {
 		yield return new WaitForSeconds(0.01f);
 		SoundController.Instance.Play_SoundCoins();
 		while (genzaiti > mokuhyouti) {
-			goldText.text = "" + (genzaiti-50);
+			goldText.text = String.Format("{0:n0}", genzaiti-50);
 			genzaiti-=50;
 			yield return new WaitForSeconds(0.01f);
 		}
@@ -69,7 +69,7 @@ public class Gold_suutikoushin : MonoBehaviour {
 		yield return new WaitForSeconds(0.01f);
 		SoundController.Instance.Play_SoundCoins();
 		while (genzaiti < mokuhyouti) {
-			goldText.text = "" + (genzaiti+10);
+			goldText.text = String.Format("{0:n0}", genzaiti+10);
 			genzaiti+=10;
 			yield return new WaitForSeconds(0.01f);
 		}

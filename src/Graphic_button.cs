@@ -41,9 +41,9 @@ public class Graphic_button : MonoBehaviour {
 	/// </summary>
 	IEnumerator camera_saikai () {
 
-			camera1.cullingMask =  1 << LayerMask.NameToLayer("Nothing");
-			camera2.cullingMask =  1 << LayerMask.NameToLayer("Nothing");
-			camera3.cullingMask =  1 << LayerMask.NameToLayer("Nothing");
+			camera1.cullingMask =  0;
+			camera2.cullingMask =  0;
+			camera3.cullingMask =  0;
 		
 			yield return new WaitForSeconds(0.2f);
 	

@@ -60,7 +60,7 @@ public class HomeTests : Play {
 		Load ("Home");
 		Assert.Equal ("graphic_normal", Scenes.Get<Image> ("Graphic_button").overrideSprite.name);
 		Click ("Graphic_button");
-		Assert.Equal (int.MinValue, Scenes.Get<Camera> ("Main Camera").cullingMask);
+		Assert.Equal (0, Scenes.Get<Camera> ("Main Camera").cullingMask);
 		Assert.Equal (1, Host.Count ("Button_particle(Clone)"));
 		Host.Seconds (0.5f);
 		Assert.Equal ("graphic_high", Scenes.Get<Image> ("Graphic_button").overrideSprite.name);

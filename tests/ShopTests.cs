@@ -26,6 +26,7 @@ public class ShopTests : Play {
 		Load ("Shop");
 		Click ("Buy_button2");
 		Assert.Equal (1000, PlayerPrefs.GetInt ("gold"));
+		Assert.Equal ("1,450", Text ("Gold_text"));
 		Assert.False (On ("Buy_button2"));
 		Assert.True (On ("Buy_button3"));
 		Assert.True (On ("Buy_button7"));
@@ -56,7 +57,7 @@ public class ShopTests : Play {
 		Host.Frame (25);
 		Assert.Equal ("760", Text ("Gold_text"));
 		Host.Frame (30);
-		Assert.Equal ("1000", Text ("Gold_text"));
+		Assert.Equal ("1,000", Text ("Gold_text"));
 	}
 
 	[Fact]
