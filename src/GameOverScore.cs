@@ -9,8 +9,8 @@ public class GameOverScore : MonoBehaviour {
 	
 	void Start () {
 
-		// Shows the score held in Score.score3 on the game-over screen.
-		score_text.text = "" + Score.score3;
+		// Shows the score held in Score.score on the game-over screen.
+		score_text.text = "" + Score.score;
 
 	}
 }

@@ -81,46 +81,46 @@ public class Gold_suutikoushin : MonoBehaviour {
 	/// </summary>
 	public void gold_kasan () {
 		
-		if (Score.score3<=19) {
+		if (Score.score<=19) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 1;
 		}
-		if (Score.score3>=20 && Score.score3<=39) {
+		if (Score.score>=20 && Score.score<=39) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 2;
 			
 		}
-		if (Score.score3>=40 && Score.score3<=59) {
+		if (Score.score>=40 && Score.score<=59) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 3;
 			
 		}
-		if (Score.score3>=60 && Score.score3<=79) {
+		if (Score.score>=60 && Score.score<=79) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 4;
 			
 		}
-		if (Score.score3>=80 && Score.score3<=99) {
+		if (Score.score>=80 && Score.score<=99) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 5;
 			
 		}
-		if (Score.score3>=100 && Score.score3<=119) {
+		if (Score.score>=100 && Score.score<=119) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 6;
 			
 		}
-		if (Score.score3>=120 && Score.score3<=139) {
+		if (Score.score>=120 && Score.score<=139) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 7;
 			
 		}
-		if (Score.score3>=140 && Score.score3<=159) {
+		if (Score.score>=140 && Score.score<=159) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 8;
 			
 		}
-		if (Score.score3>=160 && Score.score3<=179) {
+		if (Score.score>=160 && Score.score<=179) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 9;
 			
 		}
-		if (Score.score3>=180 && Score.score3<=199) {
+		if (Score.score>=180 && Score.score<=199) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 10;
 
 		}
-		if (Score.score3>=200 ) {
+		if (Score.score>=200 ) {
 			gold_suuti = PlayerPrefs.GetInt ("gold", 500) + 11;
 			
 		}		

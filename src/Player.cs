@@ -81,16 +81,16 @@ public class Player : Token {
 
 				// The best score is saved before the scene change. It is sent to the leaderboard
 				// only while connected.
-				if (Score.score3 > PlayerPrefs.GetInt ("BestScore", 0)) {
+				if (Score.score > PlayerPrefs.GetInt ("BestScore", 0)) {
 					
-					PlayerPrefs.SetInt ("BestScore", Score.score3);
+					PlayerPrefs.SetInt ("BestScore", Score.score);
 
 					// Flags that a new best score was set during this run.
 					PlayerPrefs.SetInt ("BestScore_hassei" , 1);
 
 					if (GooglePlayConnection.state == GPConnectionState.STATE_CONNECTED) {
 
-						GooglePlayManager.instance.SubmitScoreById (LEADERBOARD_ID, Score.score3);
+						GooglePlayManager.instance.SubmitScoreById (LEADERBOARD_ID, Score.score);
 					}
 
 				}

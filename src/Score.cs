@@ -37,7 +37,7 @@ using UnityEngine.UI;
 		private Sprite suutikago;
 		
 
-        public static int score3 = 0;
+        public static int score = 0;
 
 		public UnityEngine.UI.Slider _slider;
 
@@ -47,7 +47,7 @@ using UnityEngine.UI;
 
 	 	void Start () {
 
-			score3 = 0;
+			score = 0;
 
 			GetComponent<SpriteRenderer> ().sprite = image_0;
 
@@ -61,7 +61,7 @@ using UnityEngine.UI;
 
 		public void score_reset(){
 
-			score3 = 0;
+			score = 0;
 
 			GetComponent<SpriteRenderer> ().sprite = image_0;
 			
@@ -92,12 +92,12 @@ using UnityEngine.UI;
 
 		public void score_kasan(){
 
-			score3 = score3 + 1;
+			score = score + 1;
 			
 			
 			// The slider shows progress within the current level, 0 to 19. For example, a score of
 			// 45 shows 5.
-			_slider.value = (score3 % 20);
+			_slider.value = (score % 20);
 
 			Gold_suutikoushin.SendMessage ("gold_kasan");
 
@@ -105,13 +105,13 @@ using UnityEngine.UI;
 			
 
 			// Every 20 points raises the level. For example, score 40 gives 40 / 20 + 1 = level 3.
-			if(score3 % 20 == 0){
+			if(score % 20 == 0){
 
 
 				StartCoroutine ("tween");
 
 
-                level_num = (score3 / 20) + 1;
+                level_num = (score / 20) + 1;
 
 				levelText.text = "Level:" + level_num;
 
@@ -120,19 +120,19 @@ using UnityEngine.UI;
 
 				// The score is split into digits, one sprite each. For example, 347 gives hundreds
 				// 3, tens 4 and ones 7.
-				if(score3 < 10){
+				if(score < 10){
 				
-					itinokurai = score3 ;
+					itinokurai = score ;
 					
 				}
 
 
-				if(score3 >= 10 && score3 < 100){
+				if(score >= 10 && score < 100){
 					
 					scoreimage10.SetActive (true);
 
 
-				jyuunokurai = Mathf.FloorToInt (score3 / 10);
+				jyuunokurai = Mathf.FloorToInt (score / 10);
 
 
 
@@ -194,20 +194,20 @@ using UnityEngine.UI;
 				}
 
 
-				itinokurai = score3 % 10;
+				itinokurai = score % 10;
 
 
 				}
 
 
 
-				if(score3 >= 100 && score3 < 1000){
+				if(score >= 100 && score < 1000){
 					
 					scoreimage10.SetActive (true);
 					
 					scoreimage100.SetActive (true);
 
-				hyakunokurai = Mathf.FloorToInt (score3 / 100);
+				hyakunokurai = Mathf.FloorToInt (score / 100);
 
 
 
@@ -273,9 +273,9 @@ using UnityEngine.UI;
 
                 // Takes the tens and ones from the last two digits. For example, 347 % 100 = 47
                 // gives tens 4 and ones 7.
-                jyuunokurai = Mathf.FloorToInt(score3 % 100 / 10);
+                jyuunokurai = Mathf.FloorToInt(score % 100 / 10);
 
-                itinokurai = (score3 % 100) % 10;
+                itinokurai = (score % 100) % 10;
 
 
 				}
@@ -407,13 +407,13 @@ using UnityEngine.UI;
 
 
 
-			if(score3 < 10){
+			if(score < 10){
 				
 				GetComponent<SpriteRenderer> ().sprite = suutikago;
 				
 			} 
 
-				if(score3 >= 10 && score3 < 100){
+				if(score >= 10 && score < 100){
 
 					GetComponent<SpriteRenderer> ().sprite = suutikago;
 
@@ -424,7 +424,7 @@ using UnityEngine.UI;
 
 
 
-			if(score3 >= 100 && score3 < 1000){
+			if(score >= 100 && score < 1000){
 
 				GetComponent<SpriteRenderer> ().sprite = suutikago;
 
@@ -436,7 +436,7 @@ using UnityEngine.UI;
 			}
 
 			// From 1000 up, only three digits exist, so the display holds at 999.
-			if(score3 >= 1000){
+			if(score >= 1000){
 
 				GetComponent<SpriteRenderer> ().sprite = image_9;
 

@@ -5,7 +5,7 @@ public class GameOverTests : Play {
 
 	[Fact]
 	public void Game_over_shows_the_score_the_best_and_the_new_best_banner_once () {
-		Score.score3 = 12;
+		Score.score = 12;
 		PlayerPrefs.SetInt ("BestScore", 40);
 		PlayerPrefs.SetInt ("BestScore_hassei", 1);
 		Load ("GameOver2");

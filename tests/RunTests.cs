@@ -13,7 +13,7 @@ public class RunTests : Play {
 	}
 
 	static void Points (int score) {
-		Score.score3 = score - 1;
+		Score.score = score - 1;
 		Scenes.Get<Score> ("scoreimage").score_kasan ();
 	}
 
@@ -24,13 +24,13 @@ public class RunTests : Play {
 
 	[Fact]
 	public void Run_starts_with_the_saved_character_and_a_tap () {
-		Score.score3 = 5;
+		Score.score = 5;
 		PlayerPrefs.SetInt ("set_chara", 3);
 		Load ("Game");
 		Assert.Equal (1, Host.Count ("Player3(Clone)"));
 		Assert.Equal (-35f, Physics.gravity.y);
 		Assert.Equal ("Level:1", Text ("levelText"));
-		Assert.Equal (0, Score.score3);
+		Assert.Equal (0, Score.score);
 		Host.Tap ();
 		Assert.False (Scenes.Get ("tap_to_start").activeSelf);
 		Assert.False (Scenes.Get ("back_kuro").activeSelf);
@@ -115,7 +115,7 @@ public class RunTests : Play {
 		GameObject player = StartRun (2);
 		Host.Seconds (0.5f);
 		GooglePlayConnection.instance.connect ();
-		Score.score3 = 21;
+		Score.score = 21;
 		player.SendMessage ("OnCollisionEnter", new Collision (Scenes.Get ("Wall")));
 		Host.Frame ();
 		Assert.Null (GameObject.Find ("Player2(Clone)"));
@@ -133,7 +133,7 @@ public class RunTests : Play {
 		PlayerPrefs.SetInt ("BestScore", 30);
 		GameObject player = StartRun (1);
 		GooglePlayConnection.instance.connect ();
-		Score.score3 = 21;
+		Score.score = 21;
 		player.SendMessage ("OnCollisionEnter", new Collision (Scenes.Get ("ashiba")));
 		Host.Seconds (1f);
 		Assert.Equal ("Game", SceneManager.loadedScene);
