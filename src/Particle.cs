@@ -16,7 +16,7 @@ using System.Collections.Generic;
 
 			_prefab = GetPrefab(_prefab, "Particle");
 
-			return (Particle)CreateInstance2<Particle>(_prefab, x, y, 0, 0);
+			return CreateInstance2<Particle>(_prefab, x, y, 0, 0);
 
 		}
 

@@ -60,10 +60,8 @@ public class Player : Token {
 
 	void OnCollisionEnter(Collision other)	{
 
-		string my_layer_name = LayerMask.LayerToName( other.gameObject.layer );
-
 		// Any collision outside the "Ashiba" layer ends the run.
-		if( my_layer_name != "Ashiba" ){
+		if( LayerMask.LayerToName( other.gameObject.layer ) != "Ashiba" ){
 
 			if (seizon) {
 				
